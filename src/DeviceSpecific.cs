@@ -117,7 +117,7 @@ public class DeviceSpecific
     {
         System.Diagnostics.Process ProcessWiFiConfig = new System.Diagnostics.Process();
         ProcessWiFiConfig.StartInfo.Arguments = "";
-        ProcessWiFiConfig.StartInfo.FileName = "\\Windows\\BarcodeSetup.exe";
+        ProcessWiFiConfig.StartInfo.FileName = "\\Windows\\SCU.exe";
         ProcessWiFiConfig.Start();
     }
 
